@@ -8,7 +8,7 @@ public class HandManager : AreaManager
 
     private int minSize = 5;
 
-    public Round round;
+    public GameManager round;
 
     /// <summary>
     /// Below minSize (5), this draws until the hand holds 5 or the cup is empty. Otherwise it draws
@@ -16,11 +16,11 @@ public class HandManager : AreaManager
     /// </summary>
     public void Draw()
     {
-        if (round.cupDice.Count == 0) return;
+        if (round.CupDice.Count == 0) return;
 
         if (dice.Count < minSize)
         {
-            while (round.cupDice.Count > 0 && dice.Count < minSize)
+            while (round.CupDice.Count > 0 && dice.Count < minSize)
             {
                 DrawDie();
             }
@@ -40,8 +40,8 @@ public class HandManager : AreaManager
     {
         if (dice.Count >= capacity) return;
 
-        Die.Identifier identifier = round.cupDice[0];
-        round.cupDice.Remove(identifier);
+        Die.Identifier identifier = round.CupDice[0];
+        round.CupDice.Remove(identifier);
 
         // With no matching prefab, the first prefab is used. The drawn identifier is still written
         // onto the instance.

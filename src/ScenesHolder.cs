@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class ScenesHolder : MonoBehaviour
+{
+    public int currentStageNum;
+}
