@@ -174,12 +174,11 @@ public class Host
 
     private static FieldInfo Field(object target, string name)
     {
-        Type type = target.GetType();
-        while (type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic) == null)
+        for (Type type = target.GetType(); ; type = type.BaseType)
         {
-            type = type.BaseType;
+            FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            if (field != null) return field;
         }
-        return type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
     }
 
     private static IEnumerable<FieldInfo> Fields<T>()

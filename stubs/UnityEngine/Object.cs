@@ -104,6 +104,5 @@ namespace UnityEngine
 
     public struct Quaternion
     {
-        public float x, y, z, w;
     }
 }
